@@ -46,9 +46,9 @@ namespace ZENLEREX.Client.Jk
                 if (MessageWindow.Show("是否删除选中的单据？", StaticVariable.MessageBoxTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) return;
             }
 
-            AccessDataSet addaccessObject = new AccessDataSet();
+            AccessDataSet accessObject = new AccessDataSet();
 
-            DataSet dsDel = addaccessObject.CreatInDataSet("Jk_OtherInVoucher_Del");
+            DataSet dsDel = accessObject.CreatInDataSet("Jk_OtherInVoucher_Del");
             dsDel.Tables.Add(dtMain);
 
 
